@@ -58,7 +58,10 @@ namespace ShipFitterModels
 				throw new ApplicationException("Ship fitting file not valid");
 			}
 
-			AssignCharacter(new Character(characterFileName));
+			if (characterFileName.Length > 0)
+			{
+				AssignCharacter(new Character(characterFileName));
+			}
 
 			AssignShip(ShipManager.LoadShipByName(shipName));
 
@@ -205,7 +208,7 @@ namespace ShipFitterModels
 			{
 				if (thisModule != null)
 				{
-					thisModule._effectsOnMe	= null;
+					thisModule._effectsOnMe	= new EffectList();
 					// force reset of states so new values are applied
 				}
 			}

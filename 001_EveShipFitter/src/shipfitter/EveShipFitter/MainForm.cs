@@ -2648,7 +2648,9 @@ namespace EveShipFitter
 			if(slot.Text.Length > 0)
 			{
 				// remove the module already in the slot first
+				RemoveModuleFromDetailLists(sf.GetModuleInSlot(size, position));
 				sf.RemoveModule(size, position);
+				slot.Text = "";
 			}
 
 			try
@@ -2707,6 +2709,7 @@ namespace EveShipFitter
 			{
 				statusBar.Text = "Loading fitting...";
 				sf = new ShipFitting(openFileDialog1.FileName, this);
+				sf.EnforceFittingRestraints = menuAllowOversizeFittings.Checked;
 				if(sf.GetShip() != null)
 				{
 					lblShipName.Text = sf.GetShip().name;
@@ -2794,7 +2797,7 @@ namespace EveShipFitter
 			if(openFileDialog1.ShowDialog() == DialogResult.OK)
 			{
 				statusBar.Text = "Loading character...";
-				string fileName = openFileDialog1.FileName.Substring(openFileDialog1.FileName.LastIndexOf('\\') + 1);
+				string fileName = Path.GetFileName(openFileDialog1.FileName);
 				if(!File.Exists(charDir + fileName))
 				{
 					File.Copy(openFileDialog1.FileName, charDir + fileName, true);
@@ -2849,6 +2852,7 @@ namespace EveShipFitter
 
 			Character myChar = sf.GetCharacter();
 			sf = new ShipFitting(this);
+			sf.EnforceFittingRestraints = menuAllowOversizeFittings.Checked;
 			sf.AssignCharacter(myChar);
 			sf.AssignShip(ship);
 			lblShipName.Text = ship.name;
@@ -2958,6 +2962,7 @@ namespace EveShipFitter
 			// same as loading a new ship. just reset everything and
 			// erase all the display objects.
 			sf = new ShipFitting(this); // back end
+			sf.EnforceFittingRestraints = menuAllowOversizeFittings.Checked;
 			ClearDisplay();
 		}
 		#endregion
