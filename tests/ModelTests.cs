@@ -67,6 +67,10 @@ public class ModelTests
 		Assert.Equal(1.4 * 0.85 * 0.70, next.GetModuleInSlot("high", 1).CapPerActivation, 6);
 		Assert.Equal(52 * 1.20, next.ModifiedPower, 6);
 
+		// CharacterManager closes the file even when it cannot read it
+		Assert.Throws<InvalidOperationException>(delegate { new CharacterManager().LoadCharacterFromFile("characters/" + file); });
+		new FileStream("characters/" + file, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
+
 		File.WriteAllText("characters/empty.xml", "<charactersheet><characters /></charactersheet>");
 		Assert.Equal("Unable to find a character in character file.", Assert.Throws<ApplicationException>(delegate { new Character("empty.xml"); }).Message);
 	}
@@ -123,10 +127,21 @@ public class ModelTests
 		Assert.Equal("", sf.GetSlotFittings("low")[3]);
 		Assert.Equal(99, sf.UsedCPU);
 		Assert.Equal(6, sf.UsedPower);
+		Assert.Equal("Adding this module requires more CPU than is available.", Refusal(sf, "Reactor Control Unit I", "low", 4));
+		Assert.Equal(52, sf.ModifiedPower);	// the refused module's bonus is not kept
+
+		// a module in place of another: the one it replaces does not count against it, and stays if it is refused
+		sf.AddModule(new Module("Dual Light Pulse Laser I"), "high", 1);
+		sf.AddModule(new Module("Reactor Control Unit I"), "low", 3);
+		Assert.Equal(101 - 30 + 20, sf.UsedCPU);
+		Assert.Equal(52 * 1.1, sf.ModifiedPower, 6);
+		Assert.Equal("Adding this module requires more power than is available.", Refusal(sf, "Mega Pulse Laser I", "high", 1));
+		Assert.Equal("Dual Light Pulse Laser I", sf.GetSlotFittings("high")[0]);
+		Assert.Equal(52 * 1.1, sf.ModifiedPower, 6);
 
 		sf.EnforceFittingRestraints = false;
 		sf.AddModule(new Module("Armor EM Hardener I"), "low", 4);
-		Assert.Equal(129, sf.UsedCPU);
+		Assert.Equal(121, sf.UsedCPU);
 	}
 
 	[Fact]

@@ -88,9 +88,9 @@ namespace ShipFitterModels
 
 			// Find all skill nodes
 			XmlNodeList skillNodes = doc.SelectNodes("//skill");
-			int skillLevel = 0;
 			foreach(XmlNode x in skillNodes)
 			{
+				int skillLevel = 0;
 				// Collect relevant info..
 				string skillName = x.Attributes["typeName"].InnerText;
 				string skillId = x.Attributes["typeID"].InnerText;

@@ -20,9 +20,11 @@ namespace ShipFitterModels
 		/// <returns>Instantiated character read from file</returns>
 		public Character LoadCharacterFromFile(string pathToFile)
 		{
-			FileStream fs = new FileStream(pathToFile,FileMode.Open,FileAccess.Read);
-			XmlSerializer xs = new XmlSerializer(typeof(Character));
-			return (Character)xs.Deserialize(fs);
+			using (FileStream fs = new FileStream(pathToFile,FileMode.Open,FileAccess.Read))
+			{
+				XmlSerializer xs = new XmlSerializer(typeof(Character));
+				return (Character)xs.Deserialize(fs);
+			}
 		}
 	}
 }

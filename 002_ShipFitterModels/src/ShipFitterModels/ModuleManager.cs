@@ -40,6 +40,8 @@ namespace ShipFitterModels
 		public static ArrayList GetMarketGroups(string parentGroupName)
 		{
 			XmlNode node = marketGroups.SelectSingleNode("//MarketGroup[GroupName=\""+parentGroupName+"\"]");
+			if(node == null)
+				throw new System.ApplicationException("No group with name "+parentGroupName);
 			string groupID = ShipFitterBaseClass.GetNamedChild(node, "GroupID").InnerText;
 			XmlNodeList nodes = marketGroups.SelectNodes("//MarketGroup[ParentID="+groupID+"]");
 			ArrayList innerGroupNames = new ArrayList(nodes.Count);
@@ -85,7 +87,13 @@ namespace ShipFitterModels
 			else
 			{
 				string marketID = GetMarketIDFromName(parentGroupName);
-				groupID = ShipFitterBaseClass.GetNamedChild(marketGroups.SelectSingleNode("//MarketGroup[ParentID="+marketID+" and GroupName=\""+groupName+"\"]"), "GroupID").InnerText;
+				XmlNode node = null;
+				if(marketID != null)
+					node = marketGroups.SelectSingleNode("//MarketGroup[ParentID="+marketID+" and GroupName=\""+groupName+"\"]");
+				if(node != null)
+					groupID = ShipFitterBaseClass.GetNamedChild(node, "GroupID").InnerText;
+				else
+					groupID = null;
 			}
 			if(groupID == null)
 				throw new System.ApplicationException("No group with name "+groupName);

@@ -81,7 +81,10 @@ namespace ShipFitterModels
 
 			foreach (XmlNode n in node.ChildNodes) 
 			{
-				this.AddModule(new Module(n.InnerText), slotSize, position);
+				if (n.InnerText.Length > 0)	// an empty slot
+				{
+					this.AddModule(new Module(n.InnerText), slotSize, position);
+				}
 				position++;
 			}
 		}
@@ -93,50 +96,50 @@ namespace ShipFitterModels
 			xml.Append("<CharacterFile>");
 				if (_character != null) 
 				{
-					xml.Append(_character.FileName);
+					xml.Append(System.Security.SecurityElement.Escape(_character.FileName));
 				}
 			xml.Append("</CharacterFile>");
 			
 			xml.Append("<ShipName>");
 				if (_ship != null)
 				{
-					xml.Append(_ship.name);
+					xml.Append(System.Security.SecurityElement.Escape(_ship.name));
 				}
 			xml.Append("</ShipName>");
 
 			xml.Append("<HighSlots>");
 			foreach (Module thisModule in _high) 
 			{
+				xml.Append("<Module>");
 				if (thisModule != null) 
 				{
-					xml.Append("<Module>");
-					xml.Append(thisModule.Name);
-					xml.Append("</Module>");
+					xml.Append(System.Security.SecurityElement.Escape(thisModule.Name));
 				}
+				xml.Append("</Module>");
 			}
 			xml.Append("</HighSlots>");
 
 			xml.Append("<MedSlots>");
 			foreach (Module thisModule in _mid) 
 			{
+				xml.Append("<Module>");
 				if (thisModule != null) 
 				{
-					xml.Append("<Module>");
-					xml.Append(thisModule.Name);
-					xml.Append("</Module>");
+					xml.Append(System.Security.SecurityElement.Escape(thisModule.Name));
 				}
+				xml.Append("</Module>");
 			}
 			xml.Append("</MedSlots>");
 
 			xml.Append("<LowSlots>");
 			foreach (Module thisModule in _low) 
 			{
+				xml.Append("<Module>");
 				if (thisModule != null) 
 				{
-					xml.Append("<Module>");
-					xml.Append(thisModule.Name);
-					xml.Append("</Module>");
+					xml.Append(System.Security.SecurityElement.Escape(thisModule.Name));
 				}
+				xml.Append("</Module>");
 			}
 			xml.Append("</LowSlots>");
 
@@ -517,27 +520,32 @@ namespace ShipFitterModels
 		{
 			_effects.AddRange(module.GetEffects());
 
-			if (this.UsedPower + module.PowerUsage > this.ModifiedPower & this.EnforceFittingRestraints) 
+			try
 			{
-				throw new ApplicationException("Adding this module requires more power than is available.");
-			}
+				if (this.UsedPower + module.PowerUsage > this.ModifiedPower & this.EnforceFittingRestraints) 
+				{
+					throw new ApplicationException("Adding this module requires more power than is available.");
+				}
 
-			if (this.UsedCPU + module.CpuUsage > this.ModifiedCPU & this.EnforceFittingRestraints) 
+				if (this.UsedCPU + module.CpuUsage > this.ModifiedCPU & this.EnforceFittingRestraints) 
+				{
+					throw new ApplicationException("Adding this module requires more CPU than is available.");
+				}
+
+				if (module.Hardpoint == "Turret" & this.TurretHardpointsAvailable() == 0) 
+				{
+					throw new ApplicationException("No turrent hardpoints are available to place the module.");
+				}
+
+				if (module.Hardpoint == "Launcher" & this.LauncherHardpointsAvailable() == 0) 
+				{
+					throw new ApplicationException("No launcher hardpoints are available to place the module.");
+				}
+			}
+			finally
 			{
-				throw new ApplicationException("Adding this module requires more CPU than is available.");
+				_effects.RemoveEffects(module.GetEffects());
 			}
-
-			if (module.Hardpoint == "Turret" & this.TurretHardpointsAvailable() == 0) 
-			{
-				throw new ApplicationException("No turrent hardpoints are available to place the module.");
-			}
-
-			if (module.Hardpoint == "Launcher" & this.LauncherHardpointsAvailable() == 0) 
-			{
-				throw new ApplicationException("No launcher hardpoints are available to place the module.");
-			}
-
-			_effects.RemoveEffects(module.GetEffects());
 		}
 
 
@@ -647,8 +655,6 @@ namespace ShipFitterModels
 			module._effectsOnMe	= null;			// <= force returning of own states...
 			module.ConferEffects(_effects);		// <= ... on accumulated efefcts
 
-			this.ValidateAfterAddition(module);
-
 			switch (module.SlotSize.ToLower()) 
 			{
 				case "high":
@@ -678,6 +684,20 @@ namespace ShipFitterModels
 			if (current != null) 
 			{
 				this.RemoveModuleFromSlots(slots, position);
+			}
+
+			try
+			{
+				this.ValidateAfterAddition(module);	// without the module it replaces
+			}
+			catch (ApplicationException)
+			{
+				if (current != null) 
+				{
+					slots[position] = current;	// the module it would replace stays
+					_effects.AddRange(current.GetEffects());
+				}
+				throw;
 			}
 
 			slots[position] = module;

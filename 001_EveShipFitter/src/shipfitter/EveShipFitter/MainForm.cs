@@ -2040,52 +2040,52 @@ namespace EveShipFitter
 		#region File Operations
 		private void ExportToFile(string filename)
 		{
-			StreamWriter f = new StreamWriter(filename);
-
-			f.WriteLine("EVE Ship Fitter Beta 4");
-			f.WriteLine();
-			f.Write("Ship Name: ");
-			f.WriteLine(sf.GetShip().name);
-			f.WriteLine();
-
-			f.WriteLine("[Statistics]");
-			f.Write("Power: ");
-			f.Write(sf.UsedPower);
-			f.Write(" / ");
-			f.WriteLine(sf.ModifiedPower);
-			f.Write("CPU: ");
-			f.Write(sf.UsedCPU);
-			f.Write(" / ");
-			f.WriteLine(sf.ModifiedCPU);
-			f.Write("Shield: ");
-			f.WriteLine(sf.ModifiedShield);
-			f.Write("Armor: ");
-			f.WriteLine(sf.ModifiedArmour);
-			f.Write("Capacitor: ");
-			f.WriteLine(sf.ModifiedCapacitor);
-			f.WriteLine();
-
-			f.WriteLine("[High Power Slots]");
-			foreach(string s in sf.GetSlotFittings("high"))
+			using(StreamWriter f = new StreamWriter(filename))
 			{
-				f.WriteLine(s);
-			}
-			f.WriteLine();
+				f.WriteLine("EVE Ship Fitter Beta 4");
+				f.WriteLine();
+				f.Write("Ship Name: ");
+				f.WriteLine(sf.GetShip().name);
+				f.WriteLine();
 
-			f.WriteLine("[Medium Power Slots]");
-			foreach(string s in sf.GetSlotFittings("med"))
-			{
-				f.WriteLine(s);
-			}
-			f.WriteLine();
+				f.WriteLine("[Statistics]");
+				f.Write("Power: ");
+				f.Write(sf.UsedPower);
+				f.Write(" / ");
+				f.WriteLine(sf.ModifiedPower);
+				f.Write("CPU: ");
+				f.Write(sf.UsedCPU);
+				f.Write(" / ");
+				f.WriteLine(sf.ModifiedCPU);
+				f.Write("Shield: ");
+				f.WriteLine(sf.ModifiedShield);
+				f.Write("Armor: ");
+				f.WriteLine(sf.ModifiedArmour);
+				f.Write("Capacitor: ");
+				f.WriteLine(sf.ModifiedCapacitor);
+				f.WriteLine();
 
-			f.WriteLine("[Low Power Slots]");
-			foreach(string s in sf.GetSlotFittings("low"))
-			{
-				f.WriteLine(s);
+				f.WriteLine("[High Power Slots]");
+				foreach(string s in sf.GetSlotFittings("high"))
+				{
+					f.WriteLine(s);
+				}
+				f.WriteLine();
+
+				f.WriteLine("[Medium Power Slots]");
+				foreach(string s in sf.GetSlotFittings("med"))
+				{
+					f.WriteLine(s);
+				}
+				f.WriteLine();
+
+				f.WriteLine("[Low Power Slots]");
+				foreach(string s in sf.GetSlotFittings("low"))
+				{
+					f.WriteLine(s);
+				}
+				f.WriteLine();
 			}
-			f.WriteLine();
-			f.Close();
 		}
 		#endregion
 
@@ -2642,13 +2642,15 @@ namespace EveShipFitter
 			string size = GetSize(slot.Name);
 			int position = GetPosition(slot.Name);
 			Module module = (Module) e.Data.GetData(typeof(Module));
+			Module oldModule = null;
 
 			
 
 			if(slot.Text.Length > 0)
 			{
 				// remove the module already in the slot first
-				RemoveModuleFromDetailLists(sf.GetModuleInSlot(size, position));
+				oldModule = sf.GetModuleInSlot(size, position);
+				RemoveModuleFromDetailLists(oldModule);
 				sf.RemoveModule(size, position);
 				slot.Text = "";
 			}
@@ -2662,6 +2664,17 @@ namespace EveShipFitter
 			}
 			catch(Exception ex)
 			{
+				if(oldModule != null)
+				{
+					// the new module does not fit: put the old one back as it was
+					bool enforce = sf.EnforceFittingRestraints;
+					sf.EnforceFittingRestraints = false;
+					sf.AddModule(oldModule, size, position);
+					sf.EnforceFittingRestraints = enforce;
+					slot.Text = oldModule.Name;
+					AddModuleToDetailLists(oldModule);
+					UpdateDetailsTabs();
+				}
 				MessageBox.Show(this, ex.Message,
 					"Error");
 			}
@@ -2964,11 +2977,19 @@ namespace EveShipFitter
 			sf = new ShipFitting(this); // back end
 			sf.EnforceFittingRestraints = menuAllowOversizeFittings.Checked;
 			ClearDisplay();
+			ClearDetailTabs();
+			tabControlFittingDetails.Enabled = false;
 		}
 		#endregion
 
 		private void menuItem3_Click(object sender, System.EventArgs e)
 		{
+			if(sf.GetShip() == null)
+			{
+				MessageBox.Show(this, "There is no ship to export.", "Error");
+				return;
+			}
+
 			SaveFileDialog saveFileDialog1 = new SaveFileDialog();
 
 			saveFileDialog1.InitialDirectory = exportDir;
