@@ -2648,33 +2648,23 @@ namespace EveShipFitter
 
 			if(slot.Text.Length > 0)
 			{
-				// remove the module already in the slot first
+				// the fitting replaces the module already in the slot, or keeps it if the new one is refused
 				oldModule = sf.GetModuleInSlot(size, position);
-				RemoveModuleFromDetailLists(oldModule);
-				sf.RemoveModule(size, position);
-				slot.Text = "";
 			}
 
 			try
 			{
 				sf.AddModule(module, size, position);
+				if(oldModule != null)
+				{
+					RemoveModuleFromDetailLists(oldModule);
+				}
 				slot.Text = module.Name;
 				AddModuleToDetailLists(module);
 				UpdateDetailsTabs();
 			}
 			catch(Exception ex)
 			{
-				if(oldModule != null)
-				{
-					// the new module does not fit: put the old one back as it was
-					bool enforce = sf.EnforceFittingRestraints;
-					sf.EnforceFittingRestraints = false;
-					sf.AddModule(oldModule, size, position);
-					sf.EnforceFittingRestraints = enforce;
-					slot.Text = oldModule.Name;
-					AddModuleToDetailLists(oldModule);
-					UpdateDetailsTabs();
-				}
 				MessageBox.Show(this, ex.Message,
 					"Error");
 			}
