@@ -114,8 +114,8 @@ namespace EveShipFitter
 		ArrayList armourPassiveModules = new ArrayList();
 
 		private System.Windows.Forms.MainMenu mainMenu1;
-		private System.Windows.Forms.MenuItem menuItem1;
-		private System.Windows.Forms.MenuItem menuItem2;
+		private System.Windows.Forms.MenuItem menuItemFile;
+		private System.Windows.Forms.MenuItem menuItemHelp;
 		private System.Windows.Forms.MenuItem menuItemAbout;
 		private System.Windows.Forms.MenuItem menuItemQuickHelp;
 		private System.Windows.Forms.MenuItem menuItemExit;
@@ -123,11 +123,11 @@ namespace EveShipFitter
 		private System.Windows.Forms.MenuItem menuItemLoadFitting;
 		private System.Windows.Forms.MenuItem menuItemSaveFitting;
 		private System.Windows.Forms.MenuItem menuItemLoadCharacter;
-		private System.Windows.Forms.MenuItem menuItem3;
+		private System.Windows.Forms.MenuItem menuItemExport;
 		private System.Windows.Forms.TextBox txtModSearch;
 		private System.Windows.Forms.Button btnModSearch;
-		private System.Windows.Forms.MenuItem menuItem4;
-		private System.Windows.Forms.MenuItem menuAllowOversizeFittings;
+		private System.Windows.Forms.MenuItem menuItemOptions;
+		private System.Windows.Forms.MenuItem menuEnforceFittingRestraints;
 		private System.Windows.Forms.TabControl tabControlFittingDetails;
 		private System.Windows.Forms.TabPage tabPageOverview;
 		private System.Windows.Forms.TabPage tabPageCapacitor;
@@ -351,16 +351,16 @@ namespace EveShipFitter
 			this.lblLow6 = new System.Windows.Forms.Label();
 			this.lblLow1 = new System.Windows.Forms.Label();
 			this.mainMenu1 = new System.Windows.Forms.MainMenu();
-			this.menuItem1 = new System.Windows.Forms.MenuItem();
+			this.menuItemFile = new System.Windows.Forms.MenuItem();
 			this.menuItemBlankFitting = new System.Windows.Forms.MenuItem();
 			this.menuItemLoadFitting = new System.Windows.Forms.MenuItem();
 			this.menuItemLoadCharacter = new System.Windows.Forms.MenuItem();
 			this.menuItemSaveFitting = new System.Windows.Forms.MenuItem();
 			this.menuItemExit = new System.Windows.Forms.MenuItem();
-			this.menuItem3 = new System.Windows.Forms.MenuItem();
-			this.menuItem4 = new System.Windows.Forms.MenuItem();
-			this.menuAllowOversizeFittings = new System.Windows.Forms.MenuItem();
-			this.menuItem2 = new System.Windows.Forms.MenuItem();
+			this.menuItemExport = new System.Windows.Forms.MenuItem();
+			this.menuItemOptions = new System.Windows.Forms.MenuItem();
+			this.menuEnforceFittingRestraints = new System.Windows.Forms.MenuItem();
+			this.menuItemHelp = new System.Windows.Forms.MenuItem();
 			this.menuItemAbout = new System.Windows.Forms.MenuItem();
 			this.menuItemQuickHelp = new System.Windows.Forms.MenuItem();
 			this.toolTip = new System.Windows.Forms.ToolTip(this.components);
@@ -1630,7 +1630,7 @@ namespace EveShipFitter
 			this.comboGroup1.Name = "comboGroup1";
 			this.comboGroup1.Size = new System.Drawing.Size(232, 21);
 			this.comboGroup1.TabIndex = 10;
-			this.comboGroup1.SelectedIndexChanged += new System.EventHandler(this.comboModGroups_SelectedIndexChanged_1);
+			this.comboGroup1.SelectedIndexChanged += new System.EventHandler(this.comboGroup1_SelectedIndexChanged);
 			// 
 			// gbLow
 			// 
@@ -1773,21 +1773,21 @@ namespace EveShipFitter
 			// mainMenu1
 			// 
 			this.mainMenu1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-																					  this.menuItem1,
-																					  this.menuItem3,
-																					  this.menuItem4,
-																					  this.menuItem2});
+																					  this.menuItemFile,
+																					  this.menuItemExport,
+																					  this.menuItemOptions,
+																					  this.menuItemHelp});
 			// 
-			// menuItem1
+			// menuItemFile
 			// 
-			this.menuItem1.Index = 0;
-			this.menuItem1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+			this.menuItemFile.Index = 0;
+			this.menuItemFile.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																					  this.menuItemBlankFitting,
 																					  this.menuItemLoadFitting,
 																					  this.menuItemLoadCharacter,
 																					  this.menuItemSaveFitting,
 																					  this.menuItemExit});
-			this.menuItem1.Text = "&File";
+			this.menuItemFile.Text = "&File";
 			// 
 			// menuItemBlankFitting
 			// 
@@ -1819,33 +1819,33 @@ namespace EveShipFitter
 			this.menuItemExit.Text = "E&xit";
 			this.menuItemExit.Click += new System.EventHandler(this.menuItemExit_Click);
 			// 
-			// menuItem3
+			// menuItemExport
 			// 
-			this.menuItem3.Index = 1;
-			this.menuItem3.Text = "&Export";
-			this.menuItem3.Click += new System.EventHandler(this.menuItem3_Click);
+			this.menuItemExport.Index = 1;
+			this.menuItemExport.Text = "&Export";
+			this.menuItemExport.Click += new System.EventHandler(this.menuItemExport_Click);
 			// 
-			// menuItem4
+			// menuItemOptions
 			// 
-			this.menuItem4.Index = 2;
-			this.menuItem4.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-																					  this.menuAllowOversizeFittings});
-			this.menuItem4.Text = "&Options";
+			this.menuItemOptions.Index = 2;
+			this.menuItemOptions.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+																					  this.menuEnforceFittingRestraints});
+			this.menuItemOptions.Text = "&Options";
 			// 
-			// menuAllowOversizeFittings
+			// menuEnforceFittingRestraints
 			// 
-			this.menuAllowOversizeFittings.Checked = true;
-			this.menuAllowOversizeFittings.Index = 0;
-			this.menuAllowOversizeFittings.Text = "Enforce Fitting Restraints";
-			this.menuAllowOversizeFittings.Click += new System.EventHandler(this.menuEnforceFittingConstraints_Click);
+			this.menuEnforceFittingRestraints.Checked = true;
+			this.menuEnforceFittingRestraints.Index = 0;
+			this.menuEnforceFittingRestraints.Text = "Enforce Fitting Restraints";
+			this.menuEnforceFittingRestraints.Click += new System.EventHandler(this.menuEnforceFittingConstraints_Click);
 			// 
-			// menuItem2
+			// menuItemHelp
 			// 
-			this.menuItem2.Index = 3;
-			this.menuItem2.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+			this.menuItemHelp.Index = 3;
+			this.menuItemHelp.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																					  this.menuItemAbout,
 																					  this.menuItemQuickHelp});
-			this.menuItem2.Text = "&Help";
+			this.menuItemHelp.Text = "&Help";
 			// 
 			// menuItemAbout
 			// 
@@ -2712,7 +2712,7 @@ namespace EveShipFitter
 			{
 				statusBar.Text = "Loading fitting...";
 				sf = new ShipFitting(openFileDialog1.FileName, this);
-				sf.EnforceFittingRestraints = menuAllowOversizeFittings.Checked;
+				sf.EnforceFittingRestraints = menuEnforceFittingRestraints.Checked;
 				if(sf.GetShip() != null)
 				{
 					lblShipName.Text = sf.GetShip().name;
@@ -2855,7 +2855,7 @@ namespace EveShipFitter
 
 			Character myChar = sf.GetCharacter();
 			sf = new ShipFitting(this);
-			sf.EnforceFittingRestraints = menuAllowOversizeFittings.Checked;
+			sf.EnforceFittingRestraints = menuEnforceFittingRestraints.Checked;
 			sf.AssignCharacter(myChar);
 			sf.AssignShip(ship);
 			lblShipName.Text = ship.name;
@@ -2873,7 +2873,7 @@ namespace EveShipFitter
 
 		#region Fittings Lists
 
-		private void comboModGroups_SelectedIndexChanged_1(object sender, System.EventArgs e)
+		private void comboGroup1_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			comboGroup2.Enabled = false;
 			comboGroup3.Enabled = false;
@@ -2965,14 +2965,14 @@ namespace EveShipFitter
 			// same as loading a new ship. just reset everything and
 			// erase all the display objects.
 			sf = new ShipFitting(this); // back end
-			sf.EnforceFittingRestraints = menuAllowOversizeFittings.Checked;
+			sf.EnforceFittingRestraints = menuEnforceFittingRestraints.Checked;
 			ClearDisplay();
 			ClearDetailTabs();
 			tabControlFittingDetails.Enabled = false;
 		}
 		#endregion
 
-		private void menuItem3_Click(object sender, System.EventArgs e)
+		private void menuItemExport_Click(object sender, System.EventArgs e)
 		{
 			if(sf.GetShip() == null)
 			{

@@ -265,7 +265,7 @@ public class MainFormTests
 	public void EnforceFittingRestraintsMenuTogglesTheFittingsCheck()
 	{
 		MainForm form = Start();
-		MenuItem item = Helpers.Get<MenuItem>(form, "menuAllowOversizeFittings");
+		MenuItem item = Helpers.Get<MenuItem>(form, "menuEnforceFittingRestraints");
 		Helpers.Call(form, "menuEnforceFittingConstraints_Click", item, EventArgs.Empty);
 		Assert.False(item.Checked);
 		Assert.False(Fitting(form).EnforceFittingRestraints);
