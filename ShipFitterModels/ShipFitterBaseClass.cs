@@ -22,7 +22,7 @@ namespace ShipFitterModels
 		// TraceSwitch to control tracing
 		protected static TraceSwitch ts =  new TraceSwitch("ShowTrace","Details what to trace");
 
-		// NumberFormatInfo to provide UIC-style Number handling.
+		// NumberFormatInfo to read numbers with "." as the decimal separator, whatever the culture.
 		protected static NumberFormatInfo nfi = new NumberFormatInfo();
 
 		static ShipFitterBaseClass()
