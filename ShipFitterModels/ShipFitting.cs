@@ -81,7 +81,7 @@ namespace ShipFitterModels
 
 			foreach (XmlNode n in node.ChildNodes) 
 			{
-				if (n.InnerText.Length > 0)	// an empty slot
+				if (n.InnerText.Length > 0)	// an empty slot is skipped, but keeps its position
 				{
 					this.AddModule(new Module(n.InnerText), slotSize, position);
 				}
